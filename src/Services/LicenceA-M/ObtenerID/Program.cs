@@ -18,8 +18,7 @@ namespace ObtenerID
 				System.Console.WriteLine("ID:" + GetVolumeSerial());
 			else if(args.Length == 1)
 			{
-				string Archivo;
-				Archivo=args[0];
+				string Archivo = args[0];
 				
 				StreamWriter Escritor = new StreamWriter(Archivo);
 				Escritor.WriteLine(GetVolumeSerial());
